@@ -57,8 +57,7 @@ public override void WriteHtml(StateProperties properties, TextWriter writer)
         {
             using (StreamReader reader = new StreamReader(stream))
             {
-                string result = reader.ReadToEnd();
-                fileContent += result;
+                fileContent += reader.ReadToEnd();
             }
         }
 
